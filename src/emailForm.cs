@@ -1,0 +1,99 @@
+using System;
+using Utilities;
+using System.Security.Cryptography;
+using System.Windows.Forms;
+using System.Net.Mail;
+using System.Security;
+
+namespace CableLicenseTool
+{
+    public partial class emailForm : Form
+    {
+        string attachment;
+        string cable;
+
+        public emailForm()
+        {
+            InitializeComponent();
+        }
+
+        public emailForm(string filename, string cableSerial)
+        {
+            InitializeComponent();
+            attachment = filename;
+            cable = cableSerial;
+        }
+
+        // If the Send Button is pressed, attempt to send the email
+        private void send_button_Click(object sender, EventArgs e)
+        {
+            sendEmail();
+        }
+
+        private void cancel_button_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        private void sendEmail()
+        {
+            // 
+            // The address typed in by the user receives the license update
+            //
+            MailAddress msender = new MailAddress(toAddress_TextBox.Text);
+
+            // 
+            // The license mailbox is the sender of the message
+            //
+            MailAddress mreceiver = new MailAddress("license@vendor.example");
+
+            // This the notification address
+            MailAddress mnotifier = new MailAddress("license_updates@vendor.example");
+
+            string body = message_RichTextBox.Text;
+
+            bool sent = false;
+
+            using (System.Net.Mail.MailMessage message = new System.Net.Mail.MailMessage(mreceiver, msender))
+            {
+                using (SmtpClient smtp = new SmtpClient("smtp.gmail.com"))
+                {
+                    message.Subject = "JalvaVik License Update " + cable;
+                    message.Body = body;
+                    message.To.Add(mnotifier);
+
+                    MailAddressCollection MAC = new MailAddressCollection();
+                    MAC.Add(mreceiver);
+
+
+                    Attachment file = new Attachment(attachment);
+                    message.Attachments.Add(file);
+
+                    message.ReplyToList.Add(mreceiver);
+                    message.ReplyToList.Add(mnotifier);
+
+                    smtp.Port = 587;
+                    smtp.Credentials = new System.Net.NetworkCredential("license_updates@vendor.example", "SMTP_PASSWORD_PLACEHOLDER");
+                    smtp.EnableSsl = true;
+
+                    try
+                    {
+                        smtp.Send(message);
+                        MessageBox.Show("Message Sent", "Success!!");
+                        sent = true;
+
+                    }
+                    catch (Exception ex)
+                    {
+                        message_RichTextBox.Text = ex.ToString();
+                    }
+                }
+            }
+
+            if (sent == true)
+            {
+                Close();
+            }
+        }
+    }
+}
