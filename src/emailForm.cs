@@ -4,6 +4,7 @@ using System.Security.Cryptography;
 using System.Windows.Forms;
 using System.Net.Mail;
 using System.Security;
+using System.Configuration;
 
 namespace CableLicenseTool
 {
@@ -56,7 +57,7 @@ namespace CableLicenseTool
 
             using (System.Net.Mail.MailMessage message = new System.Net.Mail.MailMessage(mreceiver, msender))
             {
-                using (SmtpClient smtp = new SmtpClient("smtp.gmail.com"))
+                using (SmtpClient smtp = new SmtpClient(ConfigurationManager.AppSettings["SmtpHost"]))
                 {
                     message.Subject = "JalvaVik License Update " + cable;
                     message.Body = body;
