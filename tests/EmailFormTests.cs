@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Security;
 using System.Windows.Forms;
 using CableLicenseTool;
 using Xunit;
@@ -11,6 +13,7 @@ namespace CableLicenseTool.Tests
     public class EmailFormTests
     {
         static readonly string Maildir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/run/maildir/new");
+        static readonly string StubCertificate = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/run/cert.pem");
 
         [Fact]
         public void SendDeliversUpdateFileToCustomerAndNotificationAddress()
@@ -30,11 +33,22 @@ namespace CableLicenseTool.Tests
                     box.Close();
                 }
             };
+            // Trusts the stand-in's self-signed certificate for this test alone, whatever Mono's trust store holds.
+            byte[] stub = Convert.FromBase64String(string.Concat(File.ReadAllLines(StubCertificate).Where(line => !line.StartsWith("-----"))));
+            ServicePointManager.ServerCertificateValidationCallback = (sender, certificate, chain, errors) =>
+                errors == SslPolicyErrors.None || certificate.GetRawCertData().SequenceEqual(stub);
             timer.Start();
-            ((Button)form.Controls.Find("send_button", true)[0]).PerformClick();
-            timer.Stop();
+            try
+            {
+                ((Button)form.Controls.Find("send_button", true)[0]).PerformClick();
+            }
+            finally
+            {
+                timer.Stop();
+                ServicePointManager.ServerCertificateValidationCallback = null;
+            }
 
-            Assert.True(form.IsDisposed);
+            Assert.True(form.IsDisposed, form.IsDisposed ? "" : ((RichTextBox)form.Controls.Find("message_RichTextBox", true)[0]).Text);
             string message = Directory.GetFiles(Maildir).Select(File.ReadAllText)
                 .Single(text => text.Contains("License Update " + serial));
             Assert.Contains("X-MailFrom: license@vendor.example", message);
