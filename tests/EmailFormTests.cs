@@ -23,7 +23,7 @@ namespace CableLicenseTool.Tests
             File.WriteAllText(update, "2A000001E240 license update");
             emailForm form = new emailForm(update, serial);
             form.Show();
-            ((TextBox)form.Controls.Find("toAddress_TextBox", true)[0]).Text = "customer@example.com";
+            MainFormTests.Find<TextBox>(form, "toAddress_TextBox").Text = "customer@example.com";
 
             Timer timer = new Timer { Interval = 100 };
             timer.Tick += (sender, e) =>
@@ -40,7 +40,7 @@ namespace CableLicenseTool.Tests
             timer.Start();
             try
             {
-                ((Button)form.Controls.Find("send_button", true)[0]).PerformClick();
+                MainFormTests.Find<Button>(form, "send_button").PerformClick();
             }
             finally
             {
@@ -48,7 +48,7 @@ namespace CableLicenseTool.Tests
                 ServicePointManager.ServerCertificateValidationCallback = null;
             }
 
-            Assert.True(form.IsDisposed, form.IsDisposed ? "" : ((RichTextBox)form.Controls.Find("message_RichTextBox", true)[0]).Text);
+            Assert.True(form.IsDisposed, form.IsDisposed ? "" : MainFormTests.Find<RichTextBox>(form, "message_RichTextBox").Text);
             string message = Directory.GetFiles(Maildir).Select(File.ReadAllText)
                 .Single(text => text.Contains("License Update " + serial));
             Assert.Contains("X-MailFrom: license@vendor.example", message);

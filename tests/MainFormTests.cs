@@ -8,7 +8,7 @@ namespace CableLicenseTool.Tests
 {
     public class MainFormTests
     {
-        static T Find<T>(Form form, string name) where T : Control
+        internal static T Find<T>(Form form, string name) where T : Control
         {
             return (T)form.Controls.Find(name, true)[0];
         }
