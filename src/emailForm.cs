@@ -41,7 +41,16 @@ namespace CableLicenseTool
             // 
             // The address typed in by the user receives the license update
             //
-            MailAddress msender = new MailAddress(toAddress_TextBox.Text);
+            MailAddress msender;
+            try
+            {
+                msender = new MailAddress(toAddress_TextBox.Text);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Error");
+                return;
+            }
 
             // 
             // The license mailbox is the sender of the message
@@ -86,7 +95,7 @@ namespace CableLicenseTool
                     }
                     catch (Exception ex)
                     {
-                        message_RichTextBox.Text = ex.ToString();
+                        MessageBox.Show(ex.ToString(), "Error");
                     }
                 }
             }
