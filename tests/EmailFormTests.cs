@@ -16,9 +16,14 @@ namespace CableLicenseTool.Tests
         static readonly string Maildir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/run/maildir/new");
         static readonly string StubCertificate = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/run/cert.pem");
 
+        static string UpdateFile(string serial)
+        {
+            return Path.Combine(Path.GetTempPath(), "update" + serial + ".lic");
+        }
+
         static emailForm OpenForm(string serial, string address)
         {
-            string update = Path.Combine(Path.GetTempPath(), "update" + serial + ".lic");
+            string update = UpdateFile(serial);
             File.WriteAllText(update, "2A000001E240 license update");
             emailForm form = new emailForm(update, serial);
             form.Show();
@@ -70,7 +75,7 @@ namespace CableLicenseTool.Tests
             Assert.Contains("X-MailFrom: license@vendor.example", message);
             Assert.Contains("X-RcptTo: customer@example.com, license_updates@vendor.example", message);
             Assert.Contains("update" + serial + ".lic", message);
-            Assert.Contains(Convert.ToBase64String(File.ReadAllBytes(Path.Combine(Path.GetTempPath(), "update" + serial + ".lic"))), message);
+            Assert.Contains(Convert.ToBase64String(File.ReadAllBytes(UpdateFile(serial))), message);
         }
 
         [Fact]
