@@ -179,25 +179,25 @@ namespace CableLicenseTool
             ushort secureXor;
             calculateChecksums(licenseBlock, out secureAdd, out secureXor);
             encryptMainBlock(licenseBlock, licenseCounter, 4, 60);
-            uint pos = ByteArrayUtils.getUInt(licenseBlock, 0);
-            pos = this.ScrambleForwards(pos, this.inputKeysA, this.inputKeysB);
-            ByteArrayUtils.WriteToArray(licenseBlock, 0, pos);
-            pos = ((uint)secureAdd << 16) + (uint)secureXor;
-            pos = this.ScrambleForwards(pos, this.inputKeysA, this.inputKeysB);
-            ByteArrayUtils.WriteToArray(licenseBlock, 60, pos);
+            uint word = ByteArrayUtils.getUInt(licenseBlock, 0);
+            word = this.ScrambleForwards(word, this.inputKeysA, this.inputKeysB);
+            ByteArrayUtils.WriteToArray(licenseBlock, 0, word);
+            word = ((uint)secureAdd << 16) + secureXor;
+            word = this.ScrambleForwards(word, this.inputKeysA, this.inputKeysB);
+            ByteArrayUtils.WriteToArray(licenseBlock, 60, word);
             return licenseBlock;
         }
 
         public byte[] calculateSerialKeys(uint serialNumber, byte vendorID)
         {
             byte[] keys = new byte[16];
-            uint temp1 = this.ScrambleForwards(serialNumber, this.serialKeysA, this.serialKeysB);
-            uint temp2 = this.ScrambleForwards(vendorID, this.serialKeysB, this.serialKeysA);
-            uint temp3 = temp1 ^ temp2;
+            uint scrambledSerial = this.ScrambleForwards(serialNumber, this.serialKeysA, this.serialKeysB);
+            uint scrambledVendorID = this.ScrambleForwards(vendorID, this.serialKeysB, this.serialKeysA);
+            uint keyWord = scrambledSerial ^ scrambledVendorID;
             for (int i = 0; i < 4; i++)
             {
-                temp3 = this.ScrambleForwards(temp3, this.serialKeysA, this.serialKeysB);
-                ByteArrayUtils.WriteToArray(keys, (i * 4), temp3);
+                keyWord = this.ScrambleForwards(keyWord, this.serialKeysA, this.serialKeysB);
+                ByteArrayUtils.WriteToArray(keys, (i * 4), keyWord);
             }
             return keys;
         }
@@ -265,13 +265,13 @@ namespace CableLicenseTool
             // the first 32 bits are the license counter.
             uint licenseCounter = ByteArrayUtils.getUInt(licenseBlock, 0);
             licenseCounter = this.ScrambleBackwards(licenseCounter, KeysA, KeysB);
-            uint pos = ByteArrayUtils.getUInt(licenseBlock, 0);
-            pos = this.ScrambleBackwards(pos, KeysA, KeysB);
-            ByteArrayUtils.WriteToArray(licenseBlock, 0, pos);
+            uint word = ByteArrayUtils.getUInt(licenseBlock, 0);
+            word = this.ScrambleBackwards(word, KeysA, KeysB);
+            ByteArrayUtils.WriteToArray(licenseBlock, 0, word);
             // the last 32 bits hold the checksums; decode them and write them back to the array.
-            pos = ByteArrayUtils.getUInt(licenseBlock, 60);
-            pos = this.ScrambleBackwards(pos, KeysA, KeysB);
-            ByteArrayUtils.WriteToArray(licenseBlock, 60, pos);
+            word = ByteArrayUtils.getUInt(licenseBlock, 60);
+            word = this.ScrambleBackwards(word, KeysA, KeysB);
+            ByteArrayUtils.WriteToArray(licenseBlock, 60, word);
             // Loop through the middle encoded block and decode
             for (int i = 1; i < 15; i++)
             {
@@ -295,13 +295,13 @@ namespace CableLicenseTool
                 }
             }
             // compute the checksums from the decoded block
-            ushort compare1;
-            ushort compare2;
-            calculateChecksums(licenseBlock, out compare1, out compare2);
+            ushort computedAdd;
+            ushort computedXor;
+            calculateChecksums(licenseBlock, out computedAdd, out computedXor);
             // verify checksums
             ushort secureAdd = ByteArrayUtils.getUShort(licenseBlock, 0x3c);
             ushort secureXor = ByteArrayUtils.getUShort(licenseBlock, 0x3e);
-            if (this.allBlank || ((secureAdd == compare1) && (secureXor == compare2)))
+            if (this.allBlank || ((secureAdd == computedAdd) && (secureXor == computedXor)))
             {
                 // save the decoded block.
                 this.inputBlock = licenseBlock;
@@ -312,13 +312,13 @@ namespace CableLicenseTool
 
         private void encryptMainBlock(byte[] licenseBlock, uint licenseCounter, int begin, int end)
         {
-            int num = 0;
+            int wordIndex = 0;
             for (int i = begin; i < end; i += 4)
             {
-                uint pos = ByteArrayUtils.getUInt(licenseBlock, i) + (uint)(licenseCounter + num);
-                pos = this.ScrambleForwards(pos, this.inputKeysA, this.inputKeysB);
-                ByteArrayUtils.WriteToArray(licenseBlock, i, pos);
-                num++;
+                uint word = ByteArrayUtils.getUInt(licenseBlock, i) + (uint)(licenseCounter + wordIndex);
+                word = this.ScrambleForwards(word, this.inputKeysA, this.inputKeysB);
+                ByteArrayUtils.WriteToArray(licenseBlock, i, word);
+                wordIndex++;
             }
         }
 
@@ -416,30 +416,30 @@ namespace CableLicenseTool
         // Return the scrambled value of the input.
         private uint ScrambleBackwards(uint input, ushort[] KeysA, ushort[] KeysB)
         {
-            ushort word = (ushort)(input >> 0x10);
-            ushort word2 = (ushort)input;
+            ushort high = (ushort)(input >> 0x10);
+            ushort low = (ushort)input;
             for (int i = 0; i < 4; i++)
             {
-                ushort num4 = this.scramble16(KeysA[3 - i], KeysB[3 - i], word);
-                ushort num5 = word;
-                word = (ushort)(word2 ^ num4);
-                word2 = num5;
+                ushort mixed = this.scramble16(KeysA[3 - i], KeysB[3 - i], high);
+                ushort previousHigh = high;
+                high = (ushort)(low ^ mixed);
+                low = previousHigh;
             }
-            return (uint)((word * 0x10000) + word2);
+            return (uint)((high * 0x10000) + low);
         }
 
         private uint ScrambleForwards(uint input, ushort[] KeysA, ushort[] KeysB)
         {
-            ushort word = (ushort)(input >> 0x10);
-            ushort word2 = (ushort)input;
+            ushort high = (ushort)(input >> 0x10);
+            ushort low = (ushort)input;
             for (int i = 0; i < 4; i++)
             {
-                ushort num4 = this.scramble16(KeysA[i], KeysB[i], word2);
-                ushort num5 = word;
-                word = word2;
-                word2 = (ushort)(num5 ^ num4);
+                ushort mixed = this.scramble16(KeysA[i], KeysB[i], low);
+                ushort previousHigh = high;
+                high = low;
+                low = (ushort)(previousHigh ^ mixed);
             }
-            return (uint)((word * 0x10000) + word2);
+            return (uint)((high * 0x10000) + low);
         }
 
     }
