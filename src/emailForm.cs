@@ -41,10 +41,10 @@ namespace CableLicenseTool
             // 
             // The address typed in by the user receives the license update
             //
-            MailAddress msender;
+            MailAddress mreceiver;
             try
             {
-                msender = new MailAddress(toAddress_TextBox.Text);
+                mreceiver = new MailAddress(toAddress_TextBox.Text);
             }
             catch (Exception ex)
             {
@@ -55,7 +55,7 @@ namespace CableLicenseTool
             // 
             // The license mailbox is the sender of the message
             //
-            MailAddress mreceiver = new MailAddress("license@vendor.example");
+            MailAddress msender = new MailAddress("license@vendor.example");
 
             // This the notification address
             MailAddress mnotifier = new MailAddress("license_updates@vendor.example");
@@ -64,7 +64,7 @@ namespace CableLicenseTool
 
             bool sent = false;
 
-            using (System.Net.Mail.MailMessage message = new System.Net.Mail.MailMessage(mreceiver, msender))
+            using (MailMessage message = new MailMessage(msender, mreceiver))
             {
                 using (SmtpClient smtp = new SmtpClient(ConfigurationManager.AppSettings["SmtpHost"]))
                 {
@@ -72,14 +72,11 @@ namespace CableLicenseTool
                     message.Body = body;
                     message.To.Add(mnotifier);
 
-                    MailAddressCollection MAC = new MailAddressCollection();
-                    MAC.Add(mreceiver);
-
 
                     Attachment file = new Attachment(attachment);
                     message.Attachments.Add(file);
 
-                    message.ReplyToList.Add(mreceiver);
+                    message.ReplyToList.Add(msender);
                     message.ReplyToList.Add(mnotifier);
 
                     smtp.Port = 587;
@@ -100,7 +97,7 @@ namespace CableLicenseTool
                 }
             }
 
-            if (sent == true)
+            if (sent)
             {
                 Close();
             }
