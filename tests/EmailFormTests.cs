@@ -68,8 +68,8 @@ namespace CableLicenseTool.Tests
             List<string> titles = PressSend(form, (sender, certificate, chain, errors) =>
                 errors == SslPolicyErrors.None || certificate.GetRawCertData().SequenceEqual(stub));
 
-            Assert.True(form.IsDisposed, form.IsDisposed ? "" : MainFormTests.Find<RichTextBox>(form, "message_RichTextBox").Text);
             Assert.Equal(new[] { "Success!!" }, titles);
+            Assert.True(form.IsDisposed);
             string message = Directory.GetFiles(Maildir).Select(File.ReadAllText)
                 .Single(text => text.Contains("License Update " + serial));
             Assert.Contains("X-MailFrom: license@vendor.example", message);
